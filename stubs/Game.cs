@@ -84,7 +84,7 @@ namespace Landfall.TABS
 	{
 		public GameObject projectile;
 
-		/// <summary>Fires a copy of the projectile for the unit that holds the weapon.</summary>
+		/// <summary>Fires a copy of the projectile; the unit that holds the weapon is its parent.</summary>
 		public GameObject Fire() => Instantiate(projectile);
 	}
 
