@@ -397,7 +397,7 @@ namespace STAWE
 			if (unit.unitBlueprint.Entity.Name == "unit name") proj.transform.localScale *= 3;
 		}
 		/// <summary>
-		/// The cast to bool uses Unity's object truth test, so units without a DodgeMove are
+		/// The DodgeMove is tested with Unity's object truth test, so units without a DodgeMove are
 		/// skipped before moves[0] is indexed. Only the first move's force curve is replaced, and
 		/// moves must hold at least one entry. The new curve has keys at times 0, 1, 2, 6 and 8
 		/// with values 1, -2, 5, -16 and 0, so the force alternates direction before settling at
@@ -405,7 +405,7 @@ namespace STAWE
 		/// </summary>
 		public static void EditCombatMoves(GameObject move, int index, Unit unit, DM.LandfallContentDatabase db)
 		{
-			if (unit.unitBlueprint.Entity.Name == "unit name" && (bool)move.GetComponentInChildren<DodgeMove>()) move.GetComponentInChildren<DodgeMove>().moves[0].forceCurve = new AnimationCurve(new Keyframe(0f, 1f), new Keyframe(1f, -2f), new Keyframe(2f, 5f), new Keyframe(6f, -16f), new Keyframe(8f, 0f));
+			if (unit.unitBlueprint.Entity.Name == "unit name" && move.GetComponentInChildren<DodgeMove>()) move.GetComponentInChildren<DodgeMove>().moves[0].forceCurve = new AnimationCurve(new Keyframe(0f, 1f), new Keyframe(1f, -2f), new Keyframe(2f, 5f), new Keyframe(6f, -16f), new Keyframe(8f, 0f));
 		}
 		/// <summary>
 		/// Runs once a unit has spawned; the matching unit's head is doubled in scale.
