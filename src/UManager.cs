@@ -385,7 +385,7 @@ namespace STAWE
 		{
 			Debug.Log("Hey");
 			if (unit.unitBlueprint.Entity.Name == "unit name") { 
-				foreach(Renderer m in cloth.GetComponentsInChildren<Renderer>()) m.materials = new Material[]{ (Material)((Dictionary<string, Dictionary<string, object>>)SLMALoader.SDic)["materials"]["Glow_Neon_Green_143734"] };
+				foreach(Renderer renderer in cloth.GetComponentsInChildren<Renderer>()) renderer.materials = new Material[]{ (Material)((Dictionary<string, Dictionary<string, object>>)SLMALoader.SDic)["materials"]["Glow_Neon_Green_143734"] };
 			}
 		}
 		/// <summary>
